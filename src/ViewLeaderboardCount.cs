@@ -1,0 +1,19 @@
+using UnityEngine;
+
+/// <summary>
+/// Title and count layout are set in the inspector; Draw issues no GUI calls.
+/// </summary>
+public class ViewLeaderboardCount : MenuControl 
+{
+	public GUIStyle TitleStyle;
+	public Rect TitlePosition;
+	public string Title;
+	
+	public GUIStyle CountStyle;
+	public Rect CountPosition;
+	public float CountTextHeight;
+	
+	public override void Draw()
+	{
+	}
+}
