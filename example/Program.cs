@@ -30,7 +30,9 @@ public class Program
 		Texture2D logo = new Texture2D();
 		logo.name = "logo";
 		Add<SplashLogo>("Logo", Scene.transform).Logo = logo;
-		Add<SplashLoading>("Loading", Scene.transform).SceneToLoad = "Menu";
+		SplashLoading loading = Add<SplashLoading>("Loading", Scene.transform);
+		loading.SceneToLoad = "Menu";
+		loading.Delay = 3;
 		Wake();
 		Frame("");
 	}

@@ -25,11 +25,11 @@ public class SplashLoading : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Loads SceneToLoad after three seconds; the name must be a scene in the build.
+	/// Loads SceneToLoad after Delay seconds; the name must be a scene in the build.
 	/// </summary>
 	IEnumerator Loading()
 	{
-		yield return new WaitForSeconds(3.0f);
+		yield return new WaitForSeconds(Delay);
 
 		Application.LoadLevel(SceneToLoad);
 	}
